@@ -1,0 +1,15 @@
+using System;
+
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// Carries the reason text for an ad that failed to load.
+    /// </summary>
+    public class AdFailedToLoadEventArgs : EventArgs
+    {
+        public string Message {
+            get;
+            set;
+        }
+    }
+}

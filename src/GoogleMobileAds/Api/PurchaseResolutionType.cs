@@ -1,0 +1,13 @@
+namespace GoogleMobileAds.Api
+{
+	/// <summary>
+	/// Failure is declared first, so it is the default value of zero.
+	/// </summary>
+	public enum PurchaseResolutionType
+	{
+		Failure,
+		Success,
+		Cancelled,
+		InvalidProduct
+	}
+}
