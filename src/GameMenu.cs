@@ -68,6 +68,7 @@ increaselife.SetActive (false);
 		ib = 2;
 		ic = 3;
         currentLevel = Application.loadedLevelName;
+        PlayerPrefs.SetString("PlayLevel", currentLevel.Substring("Level".Length));
 		if(PlayerPrefs.GetInt("soundcheck")==1)
 		{
 			AudioListener.volume=0;
@@ -192,8 +193,8 @@ increaselife.SetActive (false);
     {
         Time.timeScale=1;
 		// These statics outlive the scene load; Start also resets them when the reloaded scene
-		// begins.
-		chances=0;
+		// begins. At 0 chances this frame's Update would end the game and stop time before the load.
+		chances=1;
 		Score=0;
         Application.LoadLevel(Application.loadedLevel);
 		if(PlayerPrefs.GetInt("soundcheck")==1)
@@ -222,15 +223,14 @@ increaselife.SetActive (false);
     public void OnNextClick()
     {
         Time.timeScale=1;
-        // PlayLevel holds a level number such as "1.1"; adding 0.1 gives "1.2" and loads
-        // "Level1.2". "1.9" becomes 2 and loads "Level2".
+        // PlayLevel holds a level number such as "1.9"; the next level of the same world is "1.10",
+        // which loads "Level1.10".
         string getvale = PlayerPrefs.GetString("PlayLevel");
-        float floatValue = float.Parse(getvale);
-        float value = floatValue + 0.1f;
-        string getlevel = string.Empty + value;
+        int dot = getvale.IndexOf('.');
+        string getlevel = getvale.Substring(0, dot + 1) + (int.Parse(getvale.Substring(dot + 1)) + 1);
         PlayerPrefs.SetString("PlayLevel", getlevel);
         print(PlayerPrefs.GetString("PlayLevel"));
-        Application.LoadLevel("Level" + value);
+        Application.LoadLevel("Level" + getlevel);
 
     }
     public void OnGameOver()
