@@ -457,12 +457,6 @@ namespace UnityEngine
         {
             return values.ContainsKey(key);
         }
-
-        public static void DeleteAll()
-        {
-            values.Clear();
-            File.Delete(file);
-        }
     }
 
     public static class Mathf

@@ -2,7 +2,7 @@
 // tile and camera of its last call.
 using UnityEngine;
 
-public class PlanarReflection : MonoBehaviour
+public abstract class WaterTileRenderer : MonoBehaviour
 {
 	public Transform lastTile { get; private set; }
 	public Camera lastCamera { get; private set; }
@@ -14,14 +14,10 @@ public class PlanarReflection : MonoBehaviour
 	}
 }
 
-public class WaterBase : MonoBehaviour
+public class PlanarReflection : WaterTileRenderer
 {
-	public Transform lastTile { get; private set; }
-	public Camera lastCamera { get; private set; }
+}
 
-	public void WaterTileBeingRendered(Transform tr, Camera currentCam)
-	{
-		lastTile = tr;
-		lastCamera = currentCam;
-	}
+public class WaterBase : WaterTileRenderer
+{
 }
