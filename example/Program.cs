@@ -13,7 +13,6 @@ public static class Program
 	public static void Main()
 	{
 		Scenes.Start("playerprefs.txt");
-		Host.Frame();
 		string line;
 		while (!Host.HasQuit && (line = Console.ReadLine()) != null)
 		{
@@ -70,7 +69,7 @@ public static class Program
 	}
 
 	/// <summary>One frame; when it ends with a load, one more, so that the new scene has started as Unity shows it.</summary>
-	static void Frame()
+	public static void Frame()
 	{
 		if (Host.Frame())
 		{

@@ -12,12 +12,13 @@ using Object = UnityEngine.Object;
 /// </summary>
 public static class Scenes
 {
-	/// <summary>Starts the game anew with its prefs kept in the named file, on the Main Menu.</summary>
+	/// <summary>Starts the game anew with its prefs kept in the named file, and runs the Main Menu's first frame.</summary>
 	public static void Start(string prefsFile)
 	{
 		string[] list = new[] { "Main Menu", "Levels", "World1" }
 			.Concat(Enumerable.Range(1, LockLevel.levels).Select(j => "Level1." + j)).ToArray();
 		Host.Begin(list, Build, prefsFile);
+		Host.Frame();
 	}
 
 	static void Build(string scene)

@@ -24,7 +24,6 @@ public abstract class Game : IDisposable
 	protected void Restart()
 	{
 		Scenes.Start(prefs);
-		Host.Frame();
 	}
 
 	protected static void Run(params string[] commands)
@@ -43,8 +42,7 @@ public abstract class Game : IDisposable
 	protected static void Load(string scene)
 	{
 		Application.LoadLevel(scene);
-		Host.Frame();
-		Host.Frame();
+		Program.Frame();
 	}
 
 	public void Dispose()
