@@ -63,10 +63,12 @@ public class move : MonoBehaviour
 
 	/// <summary>
 	/// Awards GameMenu.ia points both to the saved total and to the session. checkmove stops upward
-	/// movement during the 0.3 second destroy delay.
+	/// movement during the 0.3 second destroy delay, and
+	/// makes further taps on the same item award nothing.
 	/// </summary>
 	public void dest1p () 
 	{
+	if (!checkmove) return;
 	GetComponent<Animator> ().enabled = true;
 	checkmove = false;
 	btn.image.overrideSprite=newsprite;
@@ -92,6 +94,7 @@ public class move : MonoBehaviour
 	/// </summary>
 	public void dest5p () 
 	{
+	if (!checkmove) return;
 	checkmove = false;
 	btn.image.overrideSprite =newsprite;
 	drops.SetActive (true);
@@ -116,6 +119,7 @@ public class move : MonoBehaviour
 	/// </summary>
 	public void dest10p () 
 	{
+	if (!checkmove) return;
 	checkmove = false;
 	btn.image.overrideSprite=newsprite;
 	drops.SetActive (true);

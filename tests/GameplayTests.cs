@@ -42,14 +42,16 @@ public class GameplayTests : Game
 		PlayerPrefs.SetInt("TotalPoints", 10);
 		Run("click move.dest1p", "click move.dest5p", "click move.dest10p");
 		Assert.True(oldest.drops.activeSelf);
+		Assert.Equal(11, PlayerPrefs.GetInt("TotalPoints"));
+		Run("frames 20");
+		Assert.False(oldest);
+		Run("click move.dest5p", "frames 20", "click move.dest10p");
 		Assert.Equal(16, PlayerPrefs.GetInt("TotalPoints"));
 		Assert.Equal(6, GameMenu.points);
 		Assert.Equal(3, GameMenu.Score);
 		Assert.Equal("Score:3", Label("ShowScore"));
 		Assert.Equal("Points:6", Label("ShowPoints"));
 		Assert.Equal("Chances:1", Label("ShowChance"));
-		Run("frames 20");
-		Assert.False(oldest);
 	}
 
 	[Fact]
@@ -109,7 +111,7 @@ public class GameplayTests : Game
 		Run("click GameMenu.OnClickRestart", "frames 130");
 		for (int i = 0; i < 6; i++)
 		{
-			Run("click move.dest1p");
+			Run("click move.dest1p", "frames 20");
 		}
 		Run("frames 1000");
 		Assert.Equal(6, PlayerPrefs.GetInt("TotalScore"));
