@@ -47,8 +47,8 @@ public static class Scenes
 		GameMenu menu = Add<GameMenu>();
 		menu.speedinc = 1;
 		menu.checkspeed = 3;
-		asd spawner = new GameObject("asd").AddComponent<asd>();
-		foreach (FieldInfo field in typeof(asd).GetFields().Where(f => f.Name.StartsWith("buttonPrefab")))
+		BalloonSpawner spawner = new GameObject("BalloonSpawner").AddComponent<BalloonSpawner>();
+		foreach (FieldInfo field in typeof(BalloonSpawner).GetFields().Where(f => f.Name.StartsWith("buttonPrefab")))
 		{
 			field.SetValue(spawner, Balloon(field.Name));
 		}

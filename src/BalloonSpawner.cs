@@ -6,7 +6,7 @@ using UnityEngine.UI;
 	/// Spawner with six independent lanes. Each lane loops forever by restarting its own coroutine
 	/// after every spawn.
 	/// </summary>
-	public class asd : MonoBehaviour {
+	public class BalloonSpawner : MonoBehaviour {
 		public Button position1, position2, position3, position4, position5, position6;
 		public Button buttonPrefab, buttonPrefab1, buttonPrefab2, buttonPrefab3, buttonPrefab4, buttonPrefab5;
 
