@@ -30,10 +30,10 @@ using UnityEngine.UI;
 		}
 	public IEnumerator inst1() {
 	yield return new WaitForSeconds (2f);
-	// Random.Range with int arguments excludes the upper bound, so a is always 1 to 6 and the
+	// Random.Range with int arguments excludes the upper bound, so roll is always 1 to 6 and the
 	// final else is never reached.
-	int a = Random.Range (1, 7);
-	if (a == 1) 
+	int roll = Random.Range (1, 7);
+	if (roll == 1) 
 	{
 		Button newButton = Instantiate(buttonPrefab) as Button;
 		// The false argument keeps the prefab's local layout relative to the lane parent instead
@@ -43,31 +43,31 @@ using UnityEngine.UI;
 		// The chain ends only when this object is disabled or destroyed.
 		StartCoroutine (inst1 ());
 	 }
-	else if (a == 2) 
+	else if (roll == 2) 
 	{
 	Button newButton = Instantiate(buttonPrefab1) as Button;
 	newButton.transform.SetParent (position1.transform, false);
 	StartCoroutine (inst1 ());
 	 }
-	else if (a == 3) 
+	else if (roll == 3) 
 	{
 	Button newButton = Instantiate(buttonPrefab2) as Button;
 	newButton.transform.SetParent (position1.transform, false);
 	StartCoroutine (inst1 ());
 	 }
-	else if (a == 4) 
+	else if (roll == 4) 
 	{
 	Button newButton = Instantiate(buttonPrefab3) as Button;
 	newButton.transform.SetParent (position1.transform, false);
 	StartCoroutine (inst1 ());
 	 }
-	else if (a == 5) 
+	else if (roll == 5) 
 	{
 	Button newButton = Instantiate(buttonPrefab4) as Button;
 	newButton.transform.SetParent (position1.transform, false);
 	StartCoroutine (inst1 ());
 	 }
-	else if (a == 6) 
+	else if (roll == 6) 
 	{
 	Button newButton = Instantiate(buttonPrefab5) as Button;
 	newButton.transform.SetParent (position1.transform, false);
@@ -85,38 +85,38 @@ using UnityEngine.UI;
 	yield return new WaitForSeconds (2.3f);
 	// Lane 2 maps rolls to prefabs in a different order. With a uniform roll each prefab still has
 	// a 1 in 6 chance.
-	int b = Random.Range (1, 7);
-	if (b == 1) 
+	int roll = Random.Range (1, 7);
+	if (roll == 1) 
 	{
 	Button newButton = Instantiate(buttonPrefab2) as Button;
 	newButton.transform.SetParent (position2.transform, false);
 	StartCoroutine (inst2());
 	}
-	else if (b == 2) 
+	else if (roll == 2) 
 	{
 	Button newButton = Instantiate(buttonPrefab1) as Button;
 	newButton.transform.SetParent (position2.transform, false);
 	StartCoroutine (inst2 ());
 	}
-	else if (b == 3) 
+	else if (roll == 3) 
 	{
 	Button newButton = Instantiate(buttonPrefab) as Button;
 	newButton.transform.SetParent (position2.transform, false);
 	StartCoroutine (inst2 ());
 	}
-	else if (b == 4) 
+	else if (roll == 4) 
 	{
 	Button newButton = Instantiate(buttonPrefab5) as Button;
 	newButton.transform.SetParent (position2.transform, false);
 	StartCoroutine (inst2 ());
 	}
-	else if (b == 5) 
+	else if (roll == 5) 
 	{
 	Button newButton = Instantiate(buttonPrefab3) as Button;
 	newButton.transform.SetParent (position2.transform, false);
 	StartCoroutine (inst2 ());
 	}
-	else if (b == 6) 
+	else if (roll == 6) 
 	{
 	Button newButton = Instantiate(buttonPrefab4) as Button;
 	newButton.transform.SetParent (position2.transform, false);
@@ -134,38 +134,38 @@ using UnityEngine.UI;
 	yield return new WaitForSeconds (2.6f);
 	// In lane 3, rolls 1 and 6 both choose buttonPrefab1, so it appears with 2 in 6 odds and
 	// buttonPrefab3 never appears.
-	int c = Random.Range (1, 7);
-	if (c == 1) 
+	int roll = Random.Range (1, 7);
+	if (roll == 1) 
 	{
 	Button newButton = Instantiate(buttonPrefab1) as Button;
 	newButton.transform.SetParent (position3.transform, false);
 	StartCoroutine (inst3());
 	}
-	else if (c == 2) 
+	else if (roll == 2) 
 	{
 	Button newButton = Instantiate(buttonPrefab2) as Button;
 	newButton.transform.SetParent (position3.transform, false);
 	StartCoroutine (inst3 ());
 	}
-	else if (c == 3) 
+	else if (roll == 3) 
 	{
 	Button newButton = Instantiate(buttonPrefab) as Button;
 	newButton.transform.SetParent (position3.transform, false);
 	StartCoroutine (inst3 ());
 	}
-	else if (c == 4) 
+	else if (roll == 4) 
 	{
 	Button newButton = Instantiate(buttonPrefab5) as Button;
 	newButton.transform.SetParent (position3.transform, false);
 	StartCoroutine (inst3 ());
 	}
-	else if (c == 5) 
+	else if (roll == 5) 
 	{
 	Button newButton = Instantiate(buttonPrefab4) as Button;
 	newButton.transform.SetParent (position3.transform, false);
 	StartCoroutine (inst3 ());
 	}
-	else if (c == 6) 
+	else if (roll == 6) 
 	{
 	Button newButton = Instantiate(buttonPrefab1) as Button;
 	newButton.transform.SetParent (position3.transform, false);
@@ -182,38 +182,38 @@ using UnityEngine.UI;
 	public IEnumerator inst4() 
 	{
 	yield return new WaitForSeconds (2.2f);
-	int d = Random.Range (1, 7);
-	if (d == 1) 
+	int roll = Random.Range (1, 7);
+	if (roll == 1) 
 	{
 	Button newButton = Instantiate(buttonPrefab) as Button;
 	newButton.transform.SetParent (position4.transform, false);
 	StartCoroutine (inst4());
 	}
-	else if (d == 2) 
+	else if (roll == 2) 
 	{
 	Button newButton = Instantiate(buttonPrefab1) as Button;
 	newButton.transform.SetParent (position4.transform, false);
 	StartCoroutine (inst4 ());
 	}
-	else if (d == 3) 
+	else if (roll == 3) 
 	{
 	Button newButton = Instantiate(buttonPrefab2) as Button;
 	newButton.transform.SetParent (position4.transform, false);
 	StartCoroutine (inst4 ());
 	}
-	else if (d == 4) 
+	else if (roll == 4) 
 	{
 	Button newButton = Instantiate(buttonPrefab3) as Button;
 	newButton.transform.SetParent (position4.transform, false);
 	StartCoroutine (inst4 ());
 	}
-	else if (d == 5) 
+	else if (roll == 5) 
 	{
 	Button newButton = Instantiate(buttonPrefab4) as Button;
 	newButton.transform.SetParent (position4.transform, false);
 	StartCoroutine (inst4 ());
 	}
-	else if (d == 6) 
+	else if (roll == 6) 
 	{
 	Button newButton = Instantiate(buttonPrefab5) as Button;
 	newButton.transform.SetParent (position4.transform, false);
@@ -229,38 +229,38 @@ using UnityEngine.UI;
 
 	public IEnumerator inst5() {
 	yield return new WaitForSeconds (2.5f);
-	int aa = Random.Range (1, 7);
-	if (aa == 1) 
+	int roll = Random.Range (1, 7);
+	if (roll == 1) 
 	{
 	Button newButton = Instantiate(buttonPrefab) as Button;
 	newButton.transform.SetParent (position5.transform, false);
 	StartCoroutine (inst5());
 	}
-	else if (aa == 2) 
+	else if (roll == 2) 
 	{
 	Button newButton = Instantiate(buttonPrefab1) as Button;
 	newButton.transform.SetParent (position5.transform, false);
 	StartCoroutine (inst5 ());
 	}
-	else if (aa == 3) 
+	else if (roll == 3) 
 	{
 	Button newButton = Instantiate(buttonPrefab2) as Button;
 	newButton.transform.SetParent (position5.transform, false);
 	StartCoroutine (inst5 ());
 	}
-	else if (aa == 4) 
+	else if (roll == 4) 
 	{
 	Button newButton = Instantiate(buttonPrefab3) as Button;
 	newButton.transform.SetParent (position5.transform, false);
 	StartCoroutine (inst5 ());
 	}
-	else if (aa == 5) 
+	else if (roll == 5) 
 	{
 	Button newButton = Instantiate(buttonPrefab4) as Button;
 	newButton.transform.SetParent (position5.transform, false);
 	StartCoroutine (inst5 ());
 	}
-	else if (aa == 6) 
+	else if (roll == 6) 
 	{
 	Button newButton = Instantiate(buttonPrefab5) as Button;
 	newButton.transform.SetParent (position5.transform, false);
@@ -277,38 +277,38 @@ using UnityEngine.UI;
 	public IEnumerator inst6() {
 	// Lane 6 spawns every 3 seconds, the slowest of the lanes.
 	yield return new WaitForSeconds (3f);
-	int dd = Random.Range (1, 7);
-	if (dd == 1) 
+	int roll = Random.Range (1, 7);
+	if (roll == 1) 
 	{
 	Button newButton = Instantiate(buttonPrefab) as Button;
 	newButton.transform.SetParent (position6.transform, false);
 	StartCoroutine (inst6());
 	}
-	else if (dd == 2) 
+	else if (roll == 2) 
 	{
 	Button newButton = Instantiate(buttonPrefab1) as Button;
 	newButton.transform.SetParent (position6.transform, false);
 	StartCoroutine (inst6 ());
 	}
-	else if (dd == 3) 
+	else if (roll == 3) 
 	{
 	Button newButton = Instantiate(buttonPrefab2) as Button;
 	newButton.transform.SetParent (position6.transform, false);
 	StartCoroutine (inst6 ());
 	}
-	else if (dd == 4) 
+	else if (roll == 4) 
 	{
 	Button newButton = Instantiate(buttonPrefab4) as Button;
 	newButton.transform.SetParent (position6.transform, false);
 	StartCoroutine (inst6 ());
 	}
-	else if (dd == 5) 
+	else if (roll == 5) 
 	{
 	Button newButton = Instantiate(buttonPrefab5) as Button;
 	newButton.transform.SetParent (position6.transform, false);
 	StartCoroutine (inst6 ());
 	}
-	else if (dd == 6) 
+	else if (roll == 6) 
 	{
 	Button newButton = Instantiate(buttonPrefab3) as Button;
 	newButton.transform.SetParent (position6.transform, false);
