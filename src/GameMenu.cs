@@ -138,7 +138,7 @@ increaselife.SetActive (false);
 		        	checkchances=false;
 					chances=0;
 			        Gameover=false;
-					checkbestsoce();
+					checkbestscore();
 					OnGameOver();
 				}
         ShowTime.text=Timer.ToString("0.00");
@@ -225,12 +225,12 @@ increaselife.SetActive (false);
         Time.timeScale=1;
         // PlayLevel holds a level number such as "1.9"; the next level of the same world is "1.10",
         // which loads "Level1.10".
-        string getvale = PlayerPrefs.GetString("PlayLevel");
-        int dot = getvale.IndexOf('.');
-        string getlevel = getvale.Substring(0, dot + 1) + (int.Parse(getvale.Substring(dot + 1)) + 1);
-        PlayerPrefs.SetString("PlayLevel", getlevel);
+        string playLevel = PlayerPrefs.GetString("PlayLevel");
+        int dot = playLevel.IndexOf('.');
+        string nextLevel = playLevel.Substring(0, dot + 1) + (int.Parse(playLevel.Substring(dot + 1)) + 1);
+        PlayerPrefs.SetString("PlayLevel", nextLevel);
         print(PlayerPrefs.GetString("PlayLevel"));
-        Application.LoadLevel("Level" + getlevel);
+        Application.LoadLevel("Level" + nextLevel);
 
     }
     public void OnGameOver()
@@ -283,7 +283,7 @@ increaselife.SetActive (false);
         }
 
     }
-	public void checkbestsoce()
+	public void checkbestscore()
 	{
 		
 		int checkbest=PlayerPrefs.GetInt("TotalScore");
