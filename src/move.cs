@@ -22,7 +22,7 @@ public class move : MonoBehaviour
 	{
 	checkmove = true;
 	destok = false;
-	StartCoroutine (setan ());
+	StartCoroutine (setanchors ());
 	GetComponent<Animator> ().enabled = false;
 	drops.SetActive (false);
 	}
@@ -52,7 +52,7 @@ public class move : MonoBehaviour
 	/// <summary>
 	/// Re-anchors the panel after 0.2 seconds rather than in Start.
 	/// </summary>
-	public IEnumerator setan() 
+	public IEnumerator setanchors() 
 	{
 	yield return new WaitForSeconds (0.2f);
 	panelRectTransform.anchorMin = new Vector2(0.02360515f,0.0666f);
